@@ -281,6 +281,7 @@ public class GUIScript : MonoBehaviour
 					paused = true;
 					inGame = false;
 					Screen.lockCursor = false;
+					VW_NotificationCenter.DefaultCenter().PostNotification(this, "on_menu_show");
 				}
 			}
 		}
