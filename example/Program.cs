@@ -94,6 +94,7 @@ static void Show()
 	foreach (GUITexture t in Engine.Active<GUITexture>().Where(t => t.enabled))
 		Console.WriteLine("GUITexture " + t.texture.name);
 	Camera cam = Camera.main;
+	var seen = new List<string>();
 	foreach (GameObject o in Engine.objects.ToList())
 	{
 		Renderer renderer = o.GetComponent<Renderer>();
@@ -102,6 +103,9 @@ static void Show()
 		if ((text == null && (renderer == null || !renderer.enabled)) || !o.active || p.z <= 0 || p.x < 0 || p.x > Screen.width || p.y < 0 || p.y > Screen.height)
 			continue;
 		string name = (o.transform.parent != null ? o.transform.parent.gameObject.name + "/" : "") + o.name;
-		Console.WriteLine("Object " + name + (text != null ? " \"" + text.text + "\" " + renderer?.material.color : "") + " at (" + (int)p.x + ", " + (int)(Screen.height - p.y) + ")");
+		seen.Add("Object " + name + (text != null ? " \"" + text.text + "\" " + renderer?.material.color : "") + " at (" + (int)p.x + ", " + (int)(Screen.height - p.y) + ")");
 	}
+	// labels left at one spot are shown once, with their count
+	foreach (var g in seen.GroupBy(l => l))
+		Console.WriteLine(g.Key + (g.Count() > 1 ? " x" + g.Count() : ""));
 }
