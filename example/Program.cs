@@ -88,7 +88,7 @@ static void Run(string[] w)
 // renderer or a 3D text, at its screen point in GUI coordinates.
 static void Show()
 {
-	Console.WriteLine("--- frame " + Engine.frameCount + ", " + Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " s");
+	Console.WriteLine();
 	foreach (GUIRecord r in GUI.drawn)
 		Console.WriteLine(r);
 	foreach (GUITexture t in Engine.Active<GUITexture>().Where(t => t.enabled))

@@ -24,7 +24,7 @@ namespace UnityEngine
 
 		public override string ToString()
 		{
-			return kind + " " + rect + " \"" + text?.Replace("\n", "\\n") + "\" " + style + (fontSize > 0 ? " size " + fontSize : "");
+			return kind + " " + rect + " \"" + text?.Replace("\n", "\\n") + "\"" + (style != null ? " " + style : "") + (fontSize > 0 ? " size " + fontSize : "");
 		}
 	}
 
