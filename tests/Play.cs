@@ -112,7 +112,7 @@ public abstract class Play : IDisposable
 		Engine.Step();
 	}
 
-	// An enemy placed on a route's last checkpoints, as GameController spawns them.
+	// An enemy at a position on a route, set up as GameController spawns them.
 	protected EnemyController Spawn(Vector3 position, int route = 1)
 	{
 		GameObject o = (GameObject)Object.Instantiate(scene.enemyPrefab, position, Quaternion.AngleAxis(180, Vector3.up));
