@@ -114,7 +114,7 @@ public class Scene
 			barricade.AddComponent<MeshRenderer>();
 			s.barricades[i] = barricade.AddComponent<BarricadeScript>();
 			s.barricades[i].ID = i;
-			s.barricades[i].HP = 30;
+			s.barricades[i].HP = 100;
 			Box<BoxCollider>(barricade, new Vector3(0, 0.5f, 0), new Vector3(4, 1, 0.5f));
 
 			routes[i] = Make("route" + i, null, new Vector3(x * 2, 0, 50)).transform;
@@ -153,6 +153,7 @@ public class Scene
 		s.game.routes = routes;
 		s.game.barricades = s.barricades;
 		s.game.guiScript = s.gui;
+		s.game.spawnRate = 2;
 
 		// the player: a body that turns, a camera that tilts, and the weapons under the camera
 		GameObject body = Make("player", null, new Vector3(0, 3, 0));

@@ -195,8 +195,8 @@ public class CombatTests : Play
 		Assert.Contains("-10", Labels());
 		Assert.True(b == null);
 		scene.barricades[2].SendMessage("doDamage", 5);
-		Assert.Equal(25, scene.barricades[2].HP);
+		Assert.Equal(95, scene.barricades[2].HP);
 		Start();
-		Assert.Equal(new[] { 30, 30, 25 }, GameController.barricadeHP);
+		Assert.Equal(new[] { 100, 100, 95 }, GameController.barricadeHP);
 	}
 }

@@ -113,8 +113,8 @@ public class ShopTests : Play
 		// the next game's left barricade has the upgrade's extra HP
 		Click("BACK");
 		Start();
-		Assert.Equal(30 + Shop.barricadesUpgradeValues[1], GameController.barricadeHP[0]);
-		Assert.Equal(30, GameController.barricadeHP[1]);
+		Assert.Equal(100 + Shop.barricadesUpgradeValues[1], GameController.barricadeHP[0]);
+		Assert.Equal(100, GameController.barricadeHP[1]);
 	}
 
 	[Fact]

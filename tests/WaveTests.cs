@@ -36,15 +36,15 @@ public class WaveTests : Play
 		Start();
 		// a wave isn't over while zombies are left to spawn
 		Kill();
-		Wait(2.1f);
+		Wait(scene.game.spawnRate * 2 + 0.1f);
 		Assert.Equal(1, GUIScript.waveNumber);
 		Assert.Equal(2, GameController.enemiesOnStage);
 		Kill();
 		Wait(0.1f);
 		Assert.NotNull(Find("Wave 2", "Label"));
 		Assert.Equal(2, Achivements.maxWaveReached);
-		// wave 2 brings 2 * 3 zombies, one a second, on all three routes
-		Wait(7);
+		// wave 2 brings 2 * 3 zombies, at the spawning pace, on all three routes
+		Wait(scene.game.spawnRate * 6 + 1);
 		var alive = Enemies().Where(e => e.HP > 0).ToList();
 		Assert.Equal(6, alive.Count);
 		Assert.Equal(6, GameController.enemiesOnStage);
@@ -61,10 +61,10 @@ public class WaveTests : Play
 		Until(() => e.targetID == 1, 3);
 		e.transform.position = new Vector3(6, 0, 12.5f);
 		Until(() => e.targetID == -2, 3);
-		Assert.Equal(30, GameController.barricadeHP[2]);
+		Assert.Equal(100, GameController.barricadeHP[2]);
 		// an attack each half second, once the arrival animation is over
 		Wait(1.1f);
-		Assert.Equal(new[] { 30, 30, 26 }, GameController.barricadeHP);
+		Assert.Equal(new[] { 100, 100, 96 }, GameController.barricadeHP);
 		Assert.Contains("-2", Labels());
 	}
 
@@ -84,9 +84,9 @@ public class WaveTests : Play
 		Inventory.barricadeUpgrades[2] = 5;
 		Start();
 		Assert.NotNull(Find("Wave 1", "Label"));
-		Assert.Equal(new[] { 30, 50, 90 }, GameController.barricadeHP);
+		Assert.Equal(new[] { 100, 120, 160 }, GameController.barricadeHP);
 		Assert.DoesNotContain(old, Enemies());
-		Until(() => GameController.enemiesOnStage == 1, 1);
+		Until(() => GameController.enemiesOnStage == 1, scene.game.spawnRate);
 	}
 
 	[Fact]
@@ -100,7 +100,7 @@ public class WaveTests : Play
 		Assert.Equal(1, GameController.enemiesOnStage);
 		// CONTINUE goes on with the same game
 		Click("CONTINUE");
-		Wait(1.1f);
+		Wait(scene.game.spawnRate + 0.1f);
 		Assert.True(Achivements.timeSpent > t + 1);
 		Assert.Equal(2, GameController.enemiesOnStage);
 		Assert.Equal(2, Enemies().Count);
