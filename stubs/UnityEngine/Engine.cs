@@ -65,7 +65,7 @@ namespace UnityEngine
 		// One frame: Start, Update, coroutines, rigidbodies and collisions, animations, delayed destroys, OnGUI.
 		public static void Step()
 		{
-			List<MonoBehaviour> behaviours = Behaviours();
+			List<MonoBehaviour> behaviours = Active<MonoBehaviour>();
 			foreach (MonoBehaviour mb in behaviours)
 			{
 				if (!mb.started && mb.enabled)
@@ -110,7 +110,7 @@ namespace UnityEngine
 			}
 
 			GUI.drawn.Clear();
-			foreach (MonoBehaviour mb in Behaviours())
+			foreach (MonoBehaviour mb in Active<MonoBehaviour>())
 			{
 				if (mb.enabled)
 					Call(mb, "OnGUI", null);
@@ -121,14 +121,10 @@ namespace UnityEngine
 			frameCount++;
 		}
 
-		public static IEnumerable<T> Active<T>()
+		// The components of this kind on the active objects of the scene.
+		public static List<T> Active<T>()
 		{
 			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToList();
-		}
-
-		private static List<MonoBehaviour> Behaviours()
-		{
-			return Active<MonoBehaviour>().ToList();
 		}
 
 		// Calls a method by name, public or private, with no argument or with one that fits the value.
@@ -187,7 +183,7 @@ namespace UnityEngine
 		{
 			var touching = new HashSet<(Collider, Collider)>();
 			List<Collider> colliders = Active<Collider>().Where(c => c.enabled).ToList();
-			foreach (Rigidbody rb in Active<Rigidbody>().ToList())
+			foreach (Rigidbody rb in Active<Rigidbody>())
 			{
 				if (rb.isKinematic || rb.destroyed)
 					continue;
@@ -200,36 +196,46 @@ namespace UnityEngine
 					t.rotation = Quaternion.AngleAxis(rb.angularVelocity.magnitude * Time.deltaTime * Mathf.Rad2Deg, rb.angularVelocity) * t.rotation;
 				Vector3 moved = t.position - from;
 
-				foreach (Collider a in colliders.Where(c => c.attachedRigidbody == rb))
+				// the first contact along the move, else one at its end
+				Collider a = null, b = null;
+				Vector3 point = Vector3.zero;
+				float first = float.MaxValue;
+				foreach (Collider own in colliders.Where(c => c.attachedRigidbody == rb))
 				{
-					foreach (Collider b in colliders)
+					Vector3 centre = own.centre;
+					foreach (Collider other in colliders.Where(c => c.attachedRigidbody != rb))
 					{
-						if (b.attachedRigidbody == rb || rb.destroyed || b.destroyed)
-							continue;
-						Vector3 point, centre = a.centre;
-						if (moved.magnitude > 0 && b.Raycast(new Ray(centre - moved, moved), moved.magnitude, out RaycastHit hit))
+						RaycastHit hit = default;
+						Vector3 near = other.ClosestPoint(centre);
+						float at = float.MaxValue;
+						if (moved.magnitude > 0 && other.Raycast(new Ray(centre - moved, moved), moved.magnitude, out hit))
 						{
-							point = hit.point;
-							t.position += point - centre;
+							at = hit.distance;
+							near = hit.point;
 						}
-						else
+						else if ((own.ClosestPoint(near) - near).magnitude < 1e-3f)
+							at = moved.magnitude + 1;
+						if (at < first)
 						{
-							point = b.ClosestPoint(centre);
-							if ((a.ClosestPoint(point) - point).magnitude > 1e-3f)
-								continue;
-							t.position = from;
-						}
-						rb.velocity = Vector3.zero;
-						rb.angularVelocity = Vector3.zero;
-						var key = a.id < b.id ? (a, b) : (b, a);
-						touching.Add(key);
-						if (!contacts.Contains(key))
-						{
-							contacts.Add(key);
-							SendCollision(a, b, point);
-							SendCollision(b, a, point);
+							first = at;
+							a = own;
+							b = other;
+							point = near;
 						}
 					}
+				}
+				if (a == null)
+					continue;
+				// it stops at the contact, or where it was when it ends the move touching
+				t.position = first <= moved.magnitude ? t.position + point - a.centre : from;
+				rb.velocity = Vector3.zero;
+				rb.angularVelocity = Vector3.zero;
+				var key = a.id < b.id ? (a, b) : (b, a);
+				touching.Add(key);
+				if (contacts.Add(key))
+				{
+					SendCollision(a, b, point);
+					SendCollision(b, a, point);
 				}
 			}
 			contacts = touching;

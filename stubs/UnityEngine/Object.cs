@@ -39,7 +39,7 @@ namespace UnityEngine
 
 		public static Object[] FindObjectsOfType(Type type)
 		{
-			return Engine.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).Where(type.IsInstanceOfType).ToArray();
+			return Engine.Active<Component>().Where(type.IsInstanceOfType).ToArray();
 		}
 
 		// Copies the object and its children; the copies' public fields take the originals' values, and
