@@ -41,12 +41,11 @@ public class Scene
 		return shell;
 	}
 
-	private static T Box<T>(GameObject o, Vector3 centre, Vector3 size) where T : Component
+	private static void Box(GameObject o, Vector3 centre, Vector3 size)
 	{
 		BoxCollider box = o.AddComponent<BoxCollider>();
 		box.center = centre;
 		box.size = size;
-		return o.GetComponent<T>();
 	}
 
 	public static Scene Build()
@@ -94,7 +93,7 @@ public class Scene
 				passer.bodyPartID = 1;
 			}
 			else
-				Box<DamagePasser>(o, Vector3.zero, new Vector3(0.6f, 1, 0.4f));
+				Box(o, Vector3.zero, new Vector3(0.6f, 1, 0.4f));
 			Engine.Prefab(o);
 		}
 
@@ -103,7 +102,7 @@ public class Scene
 
 		// the world: ground, barricades and the routes that end at them
 		GameObject ground = new GameObject("ground") { tag = "dirt" };
-		Box<BoxCollider>(ground, new Vector3(0, -0.5f, 0), new Vector3(400, 1, 400));
+		Box(ground, new Vector3(0, -0.5f, 0), new Vector3(400, 1, 400));
 
 		Transform[] routes = new Transform[3];
 		for (int i = 0; i < 3; i++)
@@ -115,7 +114,7 @@ public class Scene
 			s.barricades[i] = barricade.AddComponent<BarricadeScript>();
 			s.barricades[i].ID = i;
 			s.barricades[i].HP = 100;
-			Box<BoxCollider>(barricade, new Vector3(0, 0.5f, 0), new Vector3(4, 1, 0.5f));
+			Box(barricade, new Vector3(0, 0.5f, 0), new Vector3(4, 1, 0.5f));
 
 			routes[i] = Make("route" + i, null, new Vector3(x * 2, 0, 50)).transform;
 			routes[i].rotation = Quaternion.AngleAxis(180, Vector3.up);
