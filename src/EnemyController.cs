@@ -60,6 +60,10 @@ public class EnemyController : MonoBehaviour
 	
 	void Update()
 	{
+		// nothing walks or attacks while the menu shows
+		if (GUIScript.paused)
+			return;
+		
 		// zombie roars
 		voiceCoolDown -= Time.deltaTime;
 		

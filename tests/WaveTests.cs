@@ -93,16 +93,29 @@ public class WaveTests : Play
 	public void PauseStopsSpawnsAndTime()
 	{
 		Start();
+		// the wave's zombie walks, another stands at the right barricade and hits it
+		var walker = Enemies().Single();
+		var e = Spawn(new Vector3(6, 0, 32), 2);
+		Until(() => e.targetID == 1, 3);
+		e.transform.position = new Vector3(6, 0, 12.5f);
+		Until(() => GameController.barricadeHP[2] < 100, 3);
 		Press(KeyCode.Escape);
 		float t = Achivements.timeSpent;
+		int n = GameController.enemiesOnStage, hp = GameController.barricadeHP[2];
+		var at = Enemies().Select(z => z.transform.position).ToList();
 		Wait(3);
 		Assert.Equal(t, Achivements.timeSpent);
-		Assert.Equal(1, GameController.enemiesOnStage);
+		Assert.Equal(n, GameController.enemiesOnStage);
+		Assert.Equal(hp, GameController.barricadeHP[2]);
+		Assert.Equal(at, Enemies().Select(z => z.transform.position));
 		// CONTINUE goes on with the same game
 		Click("CONTINUE");
+		Vector3 from = walker.transform.position;
 		Wait(scene.game.spawnRate + 0.1f);
 		Assert.True(Achivements.timeSpent > t + 1);
-		Assert.Equal(2, GameController.enemiesOnStage);
-		Assert.Equal(2, Enemies().Count);
+		Assert.Equal(n + 1, GameController.enemiesOnStage);
+		Assert.Equal(n + 1, Enemies().Count);
+		Assert.True(GameController.barricadeHP[2] < hp);
+		Assert.True(Vector3.Distance(walker.transform.position, from) > 1);
 	}
 }
