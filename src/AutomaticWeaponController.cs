@@ -58,15 +58,15 @@ public class AutomaticWeaponController : MonoBehaviour {
 				bulletDamage = Shop.browningUpgradeValues[0][Inventory.LTurretUpgrades[0]];
 				// Table entries are divided by ten before use as the delay between shots and the
 				// search radius.
-				fireRate = Shop.browningUpgradeValues[1][Inventory.LTurretUpgrades[1]]/10;
-				radius = Shop.browningUpgradeValues[2][Inventory.LTurretUpgrades[2]]/10;
+				fireRate = Shop.browningUpgradeValues[1][Inventory.LTurretUpgrades[1]]/10f;
+				radius = Shop.browningUpgradeValues[2][Inventory.LTurretUpgrades[2]]/10f;
 			}
 			else
 			{
 				activated = Inventory.hasRTurret;
 				bulletDamage = Shop.browningUpgradeValues[0][Inventory.RTurretUpgrades[0]];
-				fireRate = Shop.browningUpgradeValues[1][Inventory.RTurretUpgrades[1]]/10;
-				radius = Shop.browningUpgradeValues[2][Inventory.RTurretUpgrades[2]]/10;
+				fireRate = Shop.browningUpgradeValues[1][Inventory.RTurretUpgrades[1]]/10f;
+				radius = Shop.browningUpgradeValues[2][Inventory.RTurretUpgrades[2]]/10f;
 			}
 		}
 	}

@@ -143,6 +143,15 @@ public class GUIScript : MonoBehaviour
 				nextState = 1;
 				VW_NotificationCenter.DefaultCenter().PostNotification(this, "on_menu_show");
 			}
+			else if (menuState == 1 && inGame)
+			{
+				// in a game the key resumes play, as CONTINUE does
+				menuState = 2;
+				nextState = -1;
+				paused = false;
+				Screen.lockCursor = true;
+				VW_NotificationCenter.DefaultCenter().PostNotification(this, "on_menu_hide");
+			}
 			else if (menuState == 1)
 			{
 				Application.Quit();
@@ -174,12 +183,13 @@ public class GUIScript : MonoBehaviour
 			if (soundOn)
 			{
 				soundOn = false;
+				volume = AudioListener.volume;
 				AudioListener.volume = 0;
 			}
 			else
 			{
 				soundOn = true;
-				AudioListener.volume = 1;
+				AudioListener.volume = volume;
 			}
 		}
 	}

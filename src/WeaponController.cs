@@ -271,7 +271,7 @@ public class WeaponController : MonoBehaviour
                 {
                     animation.PlayQueued(weap + "_reload");
                 }
-                if (currentWeapon == 4)
+                if (currentWeapon == 3)
                 {
                     StartCoroutine(audioPlay(audioReload[currentWeapon], 1));
                 }
@@ -387,6 +387,10 @@ public class WeaponController : MonoBehaviour
 
     IEnumerator changeWeapon(int newWeapon)
     {
+        if (frontWeapon)
+        {
+            weaponToSide();
+        }
         frontWeapon = false;
         string movie1 = weapon[currentWeapon] + "_down";
         string movie2 = weapon[newWeapon] + "_up";
@@ -413,6 +417,10 @@ public class WeaponController : MonoBehaviour
 
     IEnumerator reloadWeapon()
     {
+        if (frontWeapon)
+        {
+            weaponToSide();
+        }
         frontWeapon = false;
         changingWeapon = true;
         if (currentWeapon != 5)
@@ -541,7 +549,7 @@ public class WeaponController : MonoBehaviour
         magazineMaxAmmo[4] = Shop.fnscarUpgradeValues[1][Inventory.FNSCARUpgrades[1]];
         magazineMaxAmmo[5] = Shop.rg6UpgradeValues[1][Inventory.RG6Upgrades[1]];
 
-        grenadeRadius = Shop.rg6UpgradeValues[2][Inventory.RG6Upgrades[2]] / 10;
+        grenadeRadius = Shop.rg6UpgradeValues[2][Inventory.RG6Upgrades[2]] / 10f;
 
         particleNum[2] = Shop.mosbergUpgradeValues[2][Inventory.MosbergUpgrades[2]];
 

@@ -104,6 +104,24 @@ public class InputTests : Play
 		Wait(0.5f);
 		Check(60, 10);
 		Assert.False(scene.weapons.sniperSight.enabled);
+		// a switch, or a reload, with the key let go meanwhile, ends the aim
+		Input.SetKey(KeyCode.LeftShift, true);
+		Wait(0.5f);
+		Axis("Mouse ScrollWheel", 1);
+		Input.SetKey(KeyCode.LeftShift, false);
+		Wait(1.1f);
+		Assert.Equal(0, scene.weapons.currentWeapon);
+		Check(60, 10);
+		Assert.False(scene.weapons.sniperSight.enabled);
+		Input.SetKey(KeyCode.LeftShift, true);
+		Wait(0.5f);
+		Click(512, 384);
+		Wait(0.3f);
+		Press(KeyCode.R);
+		Input.SetKey(KeyCode.LeftShift, false);
+		Wait(1.1f);
+		Assert.Equal(8, Ammo);
+		Check(60, 10);
 	}
 
 	[Fact]

@@ -60,6 +60,10 @@ public class MenuTests : Play
 			Assert.Equal(t, Achivements.timeSpent);
 			Wait(0.1f);
 		}
+		// the key again, once the menu shows, resumes play
+		Press(KeyCode.P);
+		Wait(2);
+		Press(KeyCode.Escape);
 		Assert.False(GUIScript.paused);
 		Assert.True(Screen.lockCursor);
 		Assert.False(Application.quitRequested);
