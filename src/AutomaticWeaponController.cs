@@ -103,7 +103,7 @@ public class AutomaticWeaponController : MonoBehaviour {
 				
 				// DontRequireReceiver lets a shot hit a layer-10 object that has no doDamage
 				// method without raising an error.
-				target.gameObject.SendMessage("doDamage", bulletDamage, SendMessageOptions.DontRequireReceiver);
+				target.SendMessage("doDamage", bulletDamage, SendMessageOptions.DontRequireReceiver);
 				
 				GameObject temp = (GameObject)Instantiate(shellPrefab, shellSpawnPoint.position, shellSpawnPoint.rotation);
 				temp.rigidbody.AddForce(temp.transform.right + (temp.transform.up*Random.value) + (temp.transform.forward*Random.value), ForceMode.Impulse);

@@ -2249,14 +2249,14 @@ public class GUIScript : MonoBehaviour
 			hSliderValue = AudioListener.volume;
 			GUI.Box (new Rect (Screen.width/2+button2X, Screen.height/2+button2Y, 256, 64), "VOLUME", styles[2]);
 			
-			hSliderValue = (float)GUI.HorizontalSlider(new Rect (Screen.width/2+button2X+20, Screen.height/2+button2Y+40, 216, 64), hSliderValue, 0f, 1f);
+			hSliderValue = GUI.HorizontalSlider(new Rect (Screen.width/2+button2X+20, Screen.height/2+button2Y+40, 216, 64), hSliderValue, 0f, 1f);
 			GUI.Label (new Rect (Screen.width/2+button2X, Screen.height/2+button2Y+10, 256, 64), "VOLUME", styles[6]);
 			AudioListener.volume = hSliderValue;
 				
 			sensSliderValue = Inventory.sensitivity;
 			GUI.Box (new Rect (Screen.width/2+button3X, Screen.height/2+button3Y, 256, 64), "SENSITIVITY", styles[2]);
 			
-			sensSliderValue = (float)GUI.HorizontalSlider(new Rect (Screen.width/2+button3X+20, Screen.height/2+button3Y+40, 216, 64), sensSliderValue, 0.2f, 2f);
+			sensSliderValue = GUI.HorizontalSlider(new Rect (Screen.width/2+button3X+20, Screen.height/2+button3Y+40, 216, 64), sensSliderValue, 0.2f, 2f);
 			GUI.Label (new Rect (Screen.width/2+button3X, Screen.height/2+button3Y+10, 256, 64), "SENSITIVITY", styles[6]);
 			Inventory.sensitivity = sensSliderValue;
 			

@@ -336,19 +336,19 @@ public class WeaponController : MonoBehaviour
 
                     if (hit.transform.tag == "dirt")
                     {
-                        Destroy((GameObject)Instantiate(particleDirt, hit.point, rot), 2);
+                        Destroy(Instantiate(particleDirt, hit.point, rot), 2);
                     }
                     if (hit.transform.tag == "wood")
                     {
-                        Destroy((GameObject)Instantiate(particleWood, hit.point, rot), 2);
+                        Destroy(Instantiate(particleWood, hit.point, rot), 2);
                     }
                     if (hit.transform.tag == "concrete")
                     {
-                        Destroy((GameObject)Instantiate(particleConcrete, hit.point, rot), 2);
+                        Destroy(Instantiate(particleConcrete, hit.point, rot), 2);
                     }
                     if (hit.transform.tag == "metal")
                     {
-                        Destroy((GameObject)Instantiate(particleMetal, hit.point, rot), 2);
+                        Destroy(Instantiate(particleMetal, hit.point, rot), 2);
                     }
                 }
             }
