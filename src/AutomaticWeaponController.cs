@@ -105,10 +105,10 @@ public class AutomaticWeaponController : MonoBehaviour {
 				// method without raising an error.
 				target.SendMessage("doDamage", bulletDamage, SendMessageOptions.DontRequireReceiver);
 				
-				GameObject temp = (GameObject)Instantiate(shellPrefab, shellSpawnPoint.position, shellSpawnPoint.rotation);
-				temp.rigidbody.AddForce(temp.transform.right + (temp.transform.up*Random.value) + (temp.transform.forward*Random.value), ForceMode.Impulse);
-				temp.rigidbody.AddTorque(temp.transform.right * Random.value * -Random.value, ForceMode.Impulse);
-				Destroy(temp, 10);
+				GameObject shell = (GameObject)Instantiate(shellPrefab, shellSpawnPoint.position, shellSpawnPoint.rotation);
+				shell.rigidbody.AddForce(shell.transform.right + (shell.transform.up*Random.value) + (shell.transform.forward*Random.value), ForceMode.Impulse);
+				shell.rigidbody.AddTorque(shell.transform.right * Random.value * -Random.value, ForceMode.Impulse);
+				Destroy(shell, 10);
 				
 				audio.PlayOneShot(soundShoot);
 				

@@ -44,8 +44,8 @@ public class DamagePasser : MonoBehaviour {
 			parent.GetComponent<EnemyController>().doExplosiveDamage(damage);
 		}
 		
-		GameObject temp = (GameObject)Instantiate(damagePrefab, transform.position, Camera.main.transform.rotation);
-		temp.GetComponent<MeshRenderer>().material.color = Color.red;
-		temp.GetComponent<TextMesh>().text = "-" + damage;
+		GameObject label = (GameObject)Instantiate(damagePrefab, transform.position, Camera.main.transform.rotation);
+		label.GetComponent<MeshRenderer>().material.color = Color.red;
+		label.GetComponent<TextMesh>().text = "-" + damage;
 	}
 }

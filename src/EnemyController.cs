@@ -134,13 +134,13 @@ public class EnemyController : MonoBehaviour
 		}
 	}
 	
-	void OnCollisionEnter(Collision EnemyCollision)
+	void OnCollisionEnter(Collision collision)
 	{
-		if (EnemyCollision.collider.gameObject.layer == _bulletLayer)
+		if (collision.collider.gameObject.layer == _bulletLayer)
 		{
 			// Only shows a label; BulletController applies the damage on the same collision.
-			GUIDamage = (GameObject)Instantiate(damagePrefab, EnemyCollision.contacts[0].point, Camera.main.transform.rotation);
-			GUIDamage.GetComponent<TextMesh>().text = "-" + EnemyCollision.collider.gameObject.GetComponent<BulletController>().damage;
+			GUIDamage = (GameObject)Instantiate(damagePrefab, collision.contacts[0].point, Camera.main.transform.rotation);
+			GUIDamage.GetComponent<TextMesh>().text = "-" + collision.collider.gameObject.GetComponent<BulletController>().damage;
 		}
 	}
 	

@@ -291,10 +291,10 @@ public class WeaponController : MonoBehaviour
                     if (hit.transform.tag == "Enemy")
                     {
                         Instantiate(particleBlood, hit.point, rot);
-                        int damageQual = hit.transform.gameObject.GetComponent<DamagePasser>().doDamage(bulletDamage[currentWeapon]);
+                        int bodyPartID = hit.transform.gameObject.GetComponent<DamagePasser>().doDamage(bulletDamage[currentWeapon]);
                         GUIDamage = (GameObject)Instantiate(damagePrefab, hit.point, Camera.main.transform.rotation);
                         GUIDamage.GetComponent<MeshRenderer>().material.color = Color.red;
-                        if (damageQual == 1)
+                        if (bodyPartID == 1)
                         {
                             GUIDamage.GetComponent<TextMesh>().text = "HEADSHOT  -" + (bulletDamage[currentWeapon] * 3);
 
@@ -392,12 +392,12 @@ public class WeaponController : MonoBehaviour
             weaponToSide();
         }
         frontWeapon = false;
-        string movie1 = weapon[currentWeapon] + "_down";
-        string movie2 = weapon[newWeapon] + "_up";
+        string downAnimation = weapon[currentWeapon] + "_down";
+        string upAnimation = weapon[newWeapon] + "_up";
         changingWeapon = true;
-        animation.Play(movie1);
-        yield return new WaitForSeconds(animation[movie1].length);
-        animation.Play(movie2);
+        animation.Play(downAnimation);
+        yield return new WaitForSeconds(animation[downAnimation].length);
+        animation.Play(upAnimation);
         if (newWeapon == 0)
         {
             StartCoroutine(audioPlay(audioReload[newWeapon], 0.5f));
@@ -410,7 +410,7 @@ public class WeaponController : MonoBehaviour
         {
             StartCoroutine(audioPlay(audioReload[newWeapon], 0.2f));
         }
-        yield return new WaitForSeconds(animation[movie2].length);
+        yield return new WaitForSeconds(animation[upAnimation].length);
         currentWeapon = newWeapon;
         changingWeapon = false;
     }
