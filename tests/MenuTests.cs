@@ -1,4 +1,4 @@
-// Jobs 1, 4, 5: the main menu, the about text, the achievements.
+// The main menu, the about text, the achievements.
 using UnityEngine;
 
 public class MenuTests : Play

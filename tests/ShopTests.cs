@@ -1,4 +1,4 @@
-// The upgrades shop (job 6) and the options screen (job 3), through the menus' own buttons.
+// The upgrades shop and the options screen, through the menus' own buttons.
 using UnityEngine;
 
 public class ShopTests : Play
