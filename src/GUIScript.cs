@@ -42,7 +42,7 @@ public class GUIScript : MonoBehaviour
 	
 	private bool soundOn = true;
 	public static float volume = 1;
-	private float hSliderValue = 1.0f;
+	private float volumeSliderValue = 1.0f;
 	private float sensSliderValue = 1.0f;
 	public float menuSpeed = 8f;
 	private int menuOffSetX;
@@ -2246,12 +2246,12 @@ public class GUIScript : MonoBehaviour
 			{
 				Inventory.clearProgress();
 			}
-			hSliderValue = AudioListener.volume;
+			volumeSliderValue = AudioListener.volume;
 			GUI.Box (new Rect (Screen.width/2+button2X, Screen.height/2+button2Y, 256, 64), "VOLUME", styles[2]);
 			
-			hSliderValue = GUI.HorizontalSlider(new Rect (Screen.width/2+button2X+20, Screen.height/2+button2Y+40, 216, 64), hSliderValue, 0f, 1f);
+			volumeSliderValue = GUI.HorizontalSlider(new Rect (Screen.width/2+button2X+20, Screen.height/2+button2Y+40, 216, 64), volumeSliderValue, 0f, 1f);
 			GUI.Label (new Rect (Screen.width/2+button2X, Screen.height/2+button2Y+10, 256, 64), "VOLUME", styles[6]);
-			AudioListener.volume = hSliderValue;
+			AudioListener.volume = volumeSliderValue;
 				
 			sensSliderValue = Inventory.sensitivity;
 			GUI.Box (new Rect (Screen.width/2+button3X, Screen.height/2+button3Y, 256, 64), "SENSITIVITY", styles[2]);
