@@ -205,10 +205,9 @@ namespace UnityEngine
 					Vector3 centre = own.centre;
 					foreach (Collider other in colliders.Where(c => c.attachedRigidbody != rb))
 					{
-						RaycastHit hit = default;
 						Vector3 near = other.ClosestPoint(centre);
 						float at = float.MaxValue;
-						if (moved.magnitude > 0 && other.Raycast(new Ray(centre - moved, moved), moved.magnitude, out hit))
+						if (moved.magnitude > 0 && other.Raycast(new Ray(centre - moved, moved), moved.magnitude, out RaycastHit hit))
 						{
 							at = hit.distance;
 							near = hit.point;
